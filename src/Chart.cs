@@ -264,7 +264,7 @@ namespace Ovulation.Predict
 				nRow++;
 			}
 
-			if (DataUtils.InRange(m_Cycle.CoverlineTemperature) && m_Cycle.CoverlineCalculation != enCoverlineCalculation.None)
+			if (DataUtils.InRange(m_Cycle.CoverlineTemperature) && m_Cycle.CoverlineCalculation != enCalculationMode.Disabled)
 			{
 				int	yCoverLine = GetTemperatureOffset(m_Cycle.CoverlineTemperature, cell);
 				Point p1 = new Point(Table.Left, nBaseline + CellHalf + yCoverLine);
@@ -295,12 +295,12 @@ namespace Ovulation.Predict
 			sf.Alignment = StringAlignment.Near;
 
 			// 1. Luteal Phase
-			if (m_Cycle.LutealPhaseLength >= 18 || (m_Cycle.CoverlineCalculation != enCoverlineCalculation.None && m_Cycle.Comlete))
+			if (m_Cycle.LutealPhaseLength >= 18 || (m_Cycle.CoverlineCalculation != enCalculationMode.Disabled && m_Cycle.Comlete))
 			{
 				string str = string.Empty;
 				if (m_Cycle.FertileDay != DateTime.MinValue)
 				{
-					if (m_Cycle.CoverlineCalculation == enCoverlineCalculation.None)
+					if (m_Cycle.CoverlineCalculation == enCalculationMode.Disabled)
 					{
 						str = string.Format(ResManager.GetString("String_LengthLutealPhase") + @": {0}", "unknown");
 					}

@@ -424,7 +424,7 @@ namespace Ovulation.Predict
 
 					/// if we have 8 cycle days, just use it as the start, don't bother searching further
 					if (nDays > 7 || nDays > 4 &&
-						data.CervicalFluid != enCervicalFluid.None && 
+						data.CervicalFluid != enCervicalFluid.Undefined && 
 						data.CervicalFluid != enCervicalFluid.Dry)
 						/// this is the last data day as we have not seen any ovulatory data days yet
 						return dt;

@@ -22,7 +22,7 @@ namespace Ovulation.Predict
 
         public static double ConvertTemperatureToF(double temp)
         {
-            if (Config.Instance.UnitsSystem == enUnitsSystem.Imperial)
+            if (Config.Instance.UnitsSystem == enUnits.English)
             {
                 return temp * 1.8 + 32;
             }
@@ -31,7 +31,7 @@ namespace Ovulation.Predict
 
         public static double ConvertTemperatureToC(double temp)
         {
-            if (Config.Instance.UnitsSystem == enUnitsSystem.Imperial)
+            if (Config.Instance.UnitsSystem == enUnits.English)
             {
                 return (temp - 32) / 1.8;
             }
