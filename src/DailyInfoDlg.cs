@@ -67,8 +67,8 @@ namespace Ovulation.Predict
             m_Time = m_data.Time;
 
             this.Text = this.Text + " - " + m_Time.ToLongDateString();
-            // Handlers are attached by this point, so this runs textBoxTime_TextChanged and m_Time
-            // is replaced by whatever the short time text parses to.
+            // Handlers are attached by this point, so this runs textBoxTime_TextChanged, which
+            // takes the time of day from the short time text and keeps the record's date.
             textBoxTime.Text = m_data.Time.ToShortTimeString();
 
             m_dTemp = m_data.Temperature;
@@ -167,7 +167,7 @@ namespace Ovulation.Predict
 
             // This must come after the resource text for the label is assigned. Otherwise that
             // assignment would overwrite the unit suffix.
-            this.labelTemperature.Text += Config.Instance.UnitsSystem == UnitsSystem.Metric ? ", °C" : ", °F";
+            this.labelTemperature.Text += Config.Instance.UnitsSystem == enUnits.Metric ? ", °C" : ", °F";
         }
 
         void buttonOk_Click(object sender, EventArgs e)
@@ -227,11 +227,12 @@ namespace Ovulation.Predict
         {
             DateTime time;
 
-            // A string that holds only a time is parsed onto the current date.
+            // A string that holds only a time parses onto the current date, so only its time of
+            // day is used, on the record's own date.
             if (DateTime.TryParse(textBoxTime.Text, out time))
             {
                 textBoxTime.ForeColor = Control.DefaultForeColor;
-                m_Time = time;
+                m_Time = m_data.Time.Date + time.TimeOfDay;
             }
             else
             {
