@@ -276,8 +276,12 @@ namespace Ovulation.Predict
         {
             try
             {
-                // Closing the preview with OK also sends the document to the printer.
+                // Closing the preview with OK also sends the document to the printer. Mono's
+                // preview leaves its own print controller on the document, so the one before it
+                // is put back, or later prints would go to the preview.
+                PrintController controller = printDocument1.PrintController;
                 DialogResult result = printPreviewDialog1.ShowDialog(this);
+                printDocument1.PrintController = controller;
                 if (result == DialogResult.OK)
                 {
                     printDocument1.Print();
