@@ -278,8 +278,11 @@ namespace Ovulation.Predict
             {
                 // Closing the preview with OK also sends the document to the printer. Mono's
                 // preview leaves its own print controller on the document, so the one before it
-                // is put back, or later prints would go to the preview.
+                // is put back, or later prints would go to the preview. After a Print the document
+                // holds the print dialog's status controller, which Mono's preview keeps instead of
+                // its own, so it would print rather than show the pages: a plain one is set first.
                 PrintController controller = printDocument1.PrintController;
+                printDocument1.PrintController = new StandardPrintController();
                 DialogResult result = printPreviewDialog1.ShowDialog(this);
                 printDocument1.PrintController = controller;
                 if (result == DialogResult.OK)
