@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 
@@ -21,9 +20,9 @@ namespace Ovulation.Predict
 		#region Class members
 
 		/// <summary>
-		/// Strings of ManualRes, shared with the chart window and its dialogs.
+		/// ManualRes's own manager, under the name the chart window and its dialogs use.
 		/// </summary>
-		public static ResourceManager ResManager = new ResourceManager("Ovulation.Predict.ManualRes", Assembly.GetExecutingAssembly());
+		public static ResourceManager ResManager = ManualRes.ResourceManager;
 
 		/// <summary>
 		/// The data file lies beside config.xml in the application base directory.
