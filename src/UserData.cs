@@ -211,6 +211,7 @@ namespace Ovulation.Predict
             try
             {
                 BinaryFormatter b = new BinaryFormatter();
+                b.Binder = new UserDataBinder();
                 data = (UserData) b.Deserialize(readStream);
                
             }
@@ -224,6 +225,32 @@ namespace Ovulation.Predict
                 readStream.Close();
             }
             return data;
+        }
+    }
+
+    /// <summary>
+    /// Lets a data file name only the program's own types and the generic collections, enums,
+    /// primitives, strings and dates that hold them; any other type stops the reading.
+    /// </summary>
+    sealed class UserDataBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName, true);
+            if (!Allowed(type))
+                throw new SerializationException("The data file holds a type that is not allowed: " + type.FullName);
+            return type;
+        }
+
+        static bool Allowed(Type type)
+        {
+            if (type.IsArray)
+                return Allowed(type.GetElementType());
+            foreach (Type arg in type.GetGenericArguments())
+                if (!Allowed(arg))
+                    return false;
+            return type.Assembly == typeof(UserData).Assembly || type.IsEnum || type.IsPrimitive ||
+                type == typeof(string) || type == typeof(DateTime) || type.Namespace == "System.Collections.Generic";
         }
     }
 }

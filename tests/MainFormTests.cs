@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
 
 namespace Ovulation.Predict.Tests
@@ -30,6 +32,22 @@ namespace Ovulation.Predict.Tests
                 Assert.Equal(ud.Data[day].CervicalFluid, back.Data[day].CervicalFluid);
                 Assert.Equal(enCalculationMode.Manual, back.Cycles[0].OvuCalculation);
                 Assert.Equal(5, back.Cycles[0].OvuCycleDay);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ADataFileOfAnyOtherTypeIsRefused()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                using (FileStream stream = File.Create(file))
+                    new BinaryFormatter().Serialize(stream, new System.Collections.ArrayList { "36.5" });
+                Assert.Throws<SerializationException>(() => UserData.DeserializeFromBinary(file));
             }
             finally
             {
