@@ -471,7 +471,8 @@ namespace Ovulation.Predict
 							vSixTemps.Add(data.Temperature);
                             if (vSixTemps.Count > nTopCount + nTestCount)
 								vSixTemps.RemoveAt(0);
-						} while (nRemoveCount-- >= 0);
+						} while (nRemoveCount-- > 0);
+						nRemoveCount = 0;
 					}
 					else
 						nRemoveCount++;

@@ -109,6 +109,13 @@ namespace Ovulation.Predict.Tests
             Assert.Equal(Start.AddDays(9), cycle.FertileDay);
 
             // Too few days for the automatic coverline.
+            // Two missing days before the rise count as the reading after them, which makes six
+            // lower days before the three higher ones.
+            Cycle gapCycle = Days(new[] { 36.3, 36.2, 36.3, double.NaN, double.NaN, 36.2, 36.3, 36.7, 36.8, 36.8, 36.9 }, 0).Cycles[0];
+            gapCycle.ResetCoverline(enCalculationMode.Automatic, 0);
+            Assert.Equal(36.35, gapCycle.CoverlineTemperature, 6);
+            Assert.Equal(Start.AddDays(8), gapCycle.FertileDay);
+
             Cycle shortCycle = Days(new[] { 36.3, 36.2, 36.3, 36.8 }, 0).Cycles[0];
             shortCycle.ResetCoverline(enCalculationMode.Automatic, 0);
             Assert.Equal(0, shortCycle.CoverlineTemperature);
