@@ -542,8 +542,9 @@ namespace Ovulation.Predict
 			foreach (DateTime dt in m_Cycle.Data.Keys)
 			{
 				// The day abbreviation is cut to m_nDayNameLength characters. A culture whose
-				// abbreviation is shorter than that would make Substring throw.
-				g.DrawString(DateTimeFormatInfo.CurrentInfo.AbbreviatedDayNames[(int)dt.DayOfWeek].Substring(0, m_nDayNameLength), smallFont, Brushes.Black,
+				// abbreviation is shorter than that keeps the whole abbreviation.
+				string sDayName = DateTimeFormatInfo.CurrentInfo.AbbreviatedDayNames[(int)dt.DayOfWeek];
+				g.DrawString(sDayName.Substring(0, Math.Min(m_nDayNameLength, sDayName.Length)), smallFont, Brushes.Black,
 					Table.X + nRow * CellSize + CellHalf, Table.Bottom + (CellSize - smallFont.Height) / 2, sf);
 				nRow++;
 			}

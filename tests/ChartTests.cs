@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,6 +68,22 @@ namespace Ovulation.Predict.Tests
                 Assert.NotSame(newest, older);
                 Assert.True(older.Width > 45 * 16 && older.Height > 300);
                 Assert.Equal(older.Size, TestUtil.Find<Panel>(form, "panelChart").Size + new Size(1, 1));
+            }
+
+            // Day names of one letter, as in Japanese, are drawn whole.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ja-JP");
+            try
+            {
+                using (ChartForm form = new ChartForm(ud))
+                {
+                    form.Show();
+                    Assert.NotNull(ChartBitmap(form));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
