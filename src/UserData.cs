@@ -120,7 +120,7 @@ namespace Ovulation.Predict
                                 beginDate = date;
                                 beginDate = beginDate.AddDays(-1);
                                 bool addDayToCycle = false;
-                                while (beginDate.Day != prevDate.Day)
+                                while (beginDate.Date > prevDate.Date)
                                 {
                                     UserDailyData ud = new UserDailyData(beginDate);
                                     c.Data.Add(beginDate, ud);
