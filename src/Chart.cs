@@ -87,6 +87,7 @@ namespace Ovulation.Predict
 			g.DrawLine(penBold, Table.Left, Table.Bottom, Table.Right, Table.Bottom);
 			Table.Height += CellSize;
 			g.DrawLine(penBold, Table.Left, Table.Bottom, Table.Right, Table.Bottom);
+			penBold.Dispose();
 		}
 
 		/// <summary>
@@ -201,6 +202,7 @@ namespace Ovulation.Predict
 				}
 				nRow++;
 			}
+			penCurve.Dispose();
 
 			// Each pass lowers temp by 0.1 in floating point, so every comparison and label is
 			// rounded to one decimal so that the accumulated error never skips or repeats a row.
@@ -331,14 +333,16 @@ namespace Ovulation.Predict
 			int	nOffset = 250;
 			pStart = new Point(Table.Left + nOffset, Height - font.Height / 2);
 			Rectangle rect = new Rectangle(pStart, new Size(font.Height, font.Height));
-			g.FillRectangle(new SolidBrush(Cycle.ApprochingOvulationColor), rect);
+			using (SolidBrush b = new SolidBrush(Cycle.ApprochingOvulationColor))
+				g.FillRectangle(b, rect);
 			g.DrawString(ResManager.GetString("String_ApproachingOvulation"),
 				font_bold, Brushes.Black, Table.Left + nOffset + 15, Height - font.Height / 2, sf);
 
 			nOffset = 500;
 			pStart = new Point(Table.Left + nOffset, Height - font.Height / 2);
 			rect = new Rectangle(pStart, new Size(font.Height, font.Height));
-			g.FillRectangle(new SolidBrush(Cycle.OvulationColor), rect);
+			using (SolidBrush b = new SolidBrush(Cycle.OvulationColor))
+				g.FillRectangle(b, rect);
 			g.DrawString(ResManager.GetString("String_OvulationDay") + @" (" + ResManager.GetString("String_PeakDay") + @")",
 				font_bold, Brushes.Black, Table.Left + nOffset + 15, Height - font.Height / 2, sf);
 
@@ -400,7 +404,7 @@ namespace Ovulation.Predict
 				}
 				// The transform is saved and restored per day because TranslateTransform and
 				// RotateTransform accumulate on the Graphics object.
-				Matrix	m = g.Transform.Clone();
+				Matrix	m = g.Transform;
 				g.TranslateTransform(Table.X + nRow * CellSize + CellHalf + font.Height / 2, Table.Bottom);
 				g.RotateTransform(90);
 				g.DrawString(data.Time.ToShortTimeString(), smallFont, Brushes.Black, 0.0f, 0.0f);
@@ -408,6 +412,7 @@ namespace Ovulation.Predict
 				if (sz.Width > maxw)
 					maxw = sz.Width;
 				g.Transform = m;
+				m.Dispose();
 				nRow++;
 			}
 			// The row is as tall as the longest rotated time string, but at least one cell, even
@@ -482,6 +487,7 @@ namespace Ovulation.Predict
 				g.DrawString(ResManager.GetString("String_InfertilePhase"), font_bold, sb,
 					Table.Left + (nlastRow + nRowFertile) * CellSize / 2, Table.Top - font_bold.Height, sf);
 			}
+			sb.Dispose();
 		}
 
 		public void DrawChart(Graphics g)
@@ -517,6 +523,8 @@ namespace Ovulation.Predict
 				// zero for the rows.
 				g.FillRectangle(b, Table.X + nCol * CellSize, Table.Y, CellSize, Table.Height);
 				g.DrawLine(pen, Table.X + nCol * CellSize, Table.Y, Table.X + nCol * CellSize, Table.Bottom);
+				if (enOvulationApproach.Approaching == isAP || enOvulationApproach.Peak == isAP)
+					b.Dispose();
 			}
 
 			Table.Height = 0;

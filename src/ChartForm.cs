@@ -201,6 +201,8 @@ namespace Ovulation.Predict
             bitmap.Dispose();
 
             // Create bitmapped graphics and do the actual drawing
+            if (m_Bitmap != null)
+                m_Bitmap.Dispose();
             m_Bitmap = new Bitmap(m_Chart.Width+1, m_Chart.Height+1);
 
             // The chart is drawn a second time at full size. The extra pixel on each side keeps
@@ -393,6 +395,7 @@ namespace Ovulation.Predict
                         break;
                 }
             }
+            saveFileDialog.Dispose();
         }
 
         /// <summary>
@@ -441,6 +444,7 @@ namespace Ovulation.Predict
         {
             var frm = new TipForm(MainForm.ResManager.GetString("String_Tip_LutealPhase"));
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
 

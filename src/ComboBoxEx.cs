@@ -32,6 +32,7 @@ namespace Ovulation.Predict
                 // Every item must be a ComboBoxExItem or this cast throws.
                 oItem = (ComboBoxExItem)Items[e.Index];
 
+                SolidBrush brush = new SolidBrush(e.ForeColor);
                 if (oItem.Icon != null)
                 {
                     Rectangle rcImage = new Rectangle(rc.Left, rc.Top, m_IconSize.Width, m_IconSize.Height);
@@ -39,14 +40,15 @@ namespace Ovulation.Predict
 
                     // The text starts right of the 16-pixel icon plus a 5-pixel gap, that is 21
                     // pixels in.
-                    g.DrawString(oItem.ToString(), e.Font, new SolidBrush(e.ForeColor), rc.Left + m_IconSize.Width + m_nMargin, rc.Top);
+                    g.DrawString(oItem.ToString(), e.Font, brush, rc.Left + m_IconSize.Width + m_nMargin, rc.Top);
                     
                 }
                 else
                 {
-                    g.DrawString(oItem.ToString(), e.Font, new SolidBrush(e.ForeColor), rc.Left, rc.Top);
+                    g.DrawString(oItem.ToString(), e.Font, brush, rc.Left, rc.Top);
                     
                 }
+                brush.Dispose();
             }            
             base.OnDrawItem(e);
         }

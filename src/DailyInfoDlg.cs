@@ -291,6 +291,7 @@ namespace Ovulation.Predict
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_Temperature"), ResManager.GetString("String_Link_BasalThermometers"), ResManager.GetString("String_LinkText_BasalThermometers"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void buttonShopTemperature_Click(object sender, EventArgs e)
@@ -304,54 +305,63 @@ namespace Ovulation.Predict
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_PregnancyTest"), ResManager.GetString("String_Link_PregnancyTests"), ResManager.GetString("String_LinkText_PregnancyTests"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void buttonHelpFertilityMonitor_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_FertilityMonitors"), ResManager.GetString("String_Link_FertilityMonitors"), ResManager.GetString("String_LinkText_FertilityMonitors"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void buttonHelpTime_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_Time"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void button1_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_OvuPain") );
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void button2_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_PeriodSpotting"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void buttonHelpCervicalFluid_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_CervicalFluid"), ResManager.GetString("String_Link_CervicalFluid"), ResManager.GetString("String_LinkText_CervicalFluid"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void buttonVaginalSensation_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_VaginalSensation"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void button3_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_CervixState"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
         void button4_Click(object sender, EventArgs e)
         {
             TipForm formTip = new TipForm(ResManager.GetString("String_Tip_OPK"));
             formTip.ShowDialog(this);
+            formTip.Dispose();
         }
 
 
