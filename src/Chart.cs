@@ -297,7 +297,7 @@ namespace Ovulation.Predict
 			sf.Alignment = StringAlignment.Near;
 
 			// 1. Luteal Phase
-			if (m_Cycle.LutealPhaseLength >= 18 || (m_Cycle.CoverlineCalculation != enCalculationMode.Disabled && m_Cycle.Comlete))
+			if (m_Cycle.LutealPhaseLength >= 18 || (m_Cycle.CoverlineCalculation != enCalculationMode.Disabled && m_Cycle.Complete))
 			{
 				string str = string.Empty;
 				if (m_Cycle.FertileDay != DateTime.MinValue)
@@ -333,7 +333,7 @@ namespace Ovulation.Predict
 			int	nOffset = 250;
 			pStart = new Point(Table.Left + nOffset, Height - font.Height / 2);
 			Rectangle rect = new Rectangle(pStart, new Size(font.Height, font.Height));
-			using (SolidBrush b = new SolidBrush(Cycle.ApprochingOvulationColor))
+			using (SolidBrush b = new SolidBrush(Cycle.ApproachingOvulationColor))
 				g.FillRectangle(b, rect);
 			g.DrawString(ResManager.GetString("String_ApproachingOvulation"),
 				font_bold, Brushes.Black, Table.Left + nOffset + 15, Height - font.Height / 2, sf);
@@ -468,9 +468,9 @@ namespace Ovulation.Predict
 				}
 			}
 
-			// nlastRow is the index of the last recorded day, and the closing line of a complete
+			// nLastRow is the index of the last recorded day, and the closing line of a complete
 			// cycle sits at that column's left edge.
-			int nlastRow = m_Cycle.Data.Count - 1;
+			int nLastRow = m_Cycle.Data.Count - 1;
 
 			SolidBrush sb = new SolidBrush(Color.FromArgb(150, Color.Black));
 			// The phase labels are centred between the boundary columns, above Table.Top.
@@ -480,12 +480,12 @@ namespace Ovulation.Predict
 			g.DrawString(ResManager.GetString("String_FertilePhase"), font_bold, Brushes.Black,
 				 Table.Left + (nRowFertile + nRowInfertile) * CellSize / 2, Table.Top - font_bold.Height, sf);
 
-			if (m_Cycle.Comlete)
+			if (m_Cycle.Complete)
 			{
-				g.DrawLine(penCoverLine, Table.Left + nlastRow * CellSize, Table.Top,
-					Table.Left + nlastRow * CellSize, Table.Bottom);
+				g.DrawLine(penCoverLine, Table.Left + nLastRow * CellSize, Table.Top,
+					Table.Left + nLastRow * CellSize, Table.Bottom);
 				g.DrawString(ResManager.GetString("String_InfertilePhase"), font_bold, sb,
-					Table.Left + (nlastRow + nRowFertile) * CellSize / 2, Table.Top - font_bold.Height, sf);
+					Table.Left + (nLastRow + nRowFertile) * CellSize / 2, Table.Top - font_bold.Height, sf);
 			}
 			sb.Dispose();
 		}
@@ -508,12 +508,12 @@ namespace Ovulation.Predict
 			{
 				Brush	b = Brushes.White;
 
-				enOvulationApproach isAP = m_Cycle.ApproachingOvulation(nCol);
+				enOvulationApproach approach = m_Cycle.ApproachingOvulation(nCol);
 				// Column shading is decided by the cycle, and only non-highlighted even columns
 				// get the alternating stripe.
-				if (enOvulationApproach.Approaching == isAP)
-					b = new SolidBrush(Cycle.ApprochingOvulationColor);
-				else if (enOvulationApproach.Peak == isAP)
+				if (enOvulationApproach.Approaching == approach)
+					b = new SolidBrush(Cycle.ApproachingOvulationColor);
+				else if (enOvulationApproach.Peak == approach)
 					b = new SolidBrush(Cycle.OvulationColor);
 				else if (nCol % 2 == 0)
 					b = Brushes.LightGoldenrodYellow;
@@ -523,7 +523,7 @@ namespace Ovulation.Predict
 				// zero for the rows.
 				g.FillRectangle(b, Table.X + nCol * CellSize, Table.Y, CellSize, Table.Height);
 				g.DrawLine(pen, Table.X + nCol * CellSize, Table.Y, Table.X + nCol * CellSize, Table.Bottom);
-				if (enOvulationApproach.Approaching == isAP || enOvulationApproach.Peak == isAP)
+				if (enOvulationApproach.Approaching == approach || enOvulationApproach.Peak == approach)
 					b.Dispose();
 			}
 

@@ -35,7 +35,7 @@ namespace Ovulation.Predict
 		/// <summary>
 		/// the color used to show days when ovulation is approaching
 		/// </summary>
-		public static Color ApprochingOvulationColor
+		public static Color ApproachingOvulationColor
 		{
 			get
 			{
@@ -181,7 +181,7 @@ namespace Ovulation.Predict
 		}
 
 
-		public bool Comlete
+		public bool Complete
 		{
 			get
 			{
@@ -552,8 +552,8 @@ namespace Ovulation.Predict
 		/// </summary>
 		DateTime ComputeOvuDay()
 		{
-			DateTime dt2 = new DateTime();
-			double dt1 = double.NaN;
+			DateTime ovuDay = new DateTime();
+			double prevTemp = double.NaN;
 			// Keeps the largest rise between consecutive valid non-period readings; strict
 			// greater-than keeps the first of equal rises.
 			double maxDifference = double.MinValue; //we need to find this local maxima in the difference function
@@ -562,21 +562,21 @@ namespace Ovulation.Predict
 				UserDailyData ud = Data[dt];
 				if (DataUtils.InRange(ud.Temperature) && ud.Period != enPeriod.Period)
 				{
-					if (!double.IsNaN(dt1))
+					if (!double.IsNaN(prevTemp))
 					{
-						double difference = ud.Temperature - dt1;
+						double difference = ud.Temperature - prevTemp;
 						if (difference > maxDifference)
 						{
 							maxDifference = difference;
-							dt2 = dt;
+							ovuDay = dt;
 						}
 					}
-					dt1 = ud.Temperature;
+					prevTemp = ud.Temperature;
 				}
 			}
 
 			// The default DateTime is returned when fewer than two valid readings exist.
-			return dt2;
+			return ovuDay;
 		}
 
 

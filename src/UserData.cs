@@ -100,7 +100,7 @@ namespace Ovulation.Predict
                         if (prevCycle != null)
                         {
                             prevCycle.Data.Add(date, ud);
-                            prevCycle.Comlete = true;
+                            prevCycle.Complete = true;
                             prevCycle = null;
                         }
                     }

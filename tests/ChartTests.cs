@@ -97,11 +97,11 @@ namespace Ovulation.Predict.Tests
             // The first cycle runs to the next period start, with the missing days filled in.
             Assert.Equal(Start.AddDays(1), cycles[0].FirstDay);
             Assert.Equal(6, cycles[0].Data.Count);
-            Assert.True(cycles[0].Comlete);
+            Assert.True(cycles[0].Complete);
             Assert.False(DataUtils.InRange(cycles[0][Start.AddDays(3)].Temperature));
             // Two period days in a row start one cycle.
             Assert.Equal(3, cycles[1].Data.Count);
-            Assert.False(cycles[1].Comlete);
+            Assert.False(cycles[1].Complete);
 
             var interpolated = (SortedList<DateTime, UserDailyData>)typeof(Cycle)
                 .GetField("m_vInterpolatedData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cycles[0]);
