@@ -64,7 +64,7 @@ namespace Ovulation.Predict
 		private void DrawRowName(Graphics g, string Name)
 		{
 			sf.Alignment = StringAlignment.Far;
-			g.DrawString(Name, font, Brushes.Black, (float)Table.Left, Table.Bottom + centerTextY, sf);
+			g.DrawString(Name, font, Brushes.Black, Table.Left, Table.Bottom + centerTextY, sf);
 			sf.Alignment = StringAlignment.Center;
 			Table.Height += CellSize;
 			g.DrawLine(pen, Table.Left, Table.Bottom, Table.Right, Table.Bottom);
@@ -394,7 +394,6 @@ namespace Ovulation.Predict
 		{
 			int nRow = 0;
 			float maxw = 0;
-			nRow = 0;
 			foreach (UserDailyData data in m_Cycle.Data.Values)
 			{
 				if (!DataUtils.InRange(data.Temperature))

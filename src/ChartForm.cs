@@ -251,10 +251,10 @@ namespace Ovulation.Predict
             Rectangle margins = e.MarginBounds;
 
             // Select zoom ratio
-            float horizZoom = (float)margins.Width / (float)m_Bitmap.Size.Width;
+            float horizZoom = (float)margins.Width / m_Bitmap.Size.Width;
             // One zoom is computed per axis. For example, margin bounds of 700x1000 and a bitmap
             // of 800x500 give 0.875 horizontally and 2.0 vertically.
-            float vertZoom = (float)margins.Height / (float)m_Bitmap.Size.Height;
+            float vertZoom = (float)margins.Height / m_Bitmap.Size.Height;
             // The smaller zoom is applied to both axes. This keeps the aspect ratio and fits the
             // whole chart inside the margins; in the example above, the chart is drawn at
             // 700x437.5.
@@ -457,7 +457,6 @@ namespace Ovulation.Predict
             if (ovuform.ShowDialog(this) == DialogResult.OK)
             {
                 m_SelectedCycle.ResetOvu(ovuform.CalculationMode, ovuform.OvuCycleDay);
-                ovuform.Dispose();
                 ovulationDayToolStripMenuItem.Text = MainForm.ResManager.GetString("String_OvulationDay") + " (" + NameAttribute.GetName(m_SelectedCycle.OvuCalculation) + ")";
                 CreateBitmapChart();
                 panelChart.Refresh();

@@ -23,7 +23,7 @@ namespace Ovulation.Predict
         public static ComboItem FindItem(Enum value, ComboBox cbBox)
         {
             foreach(ComboItem item in cbBox.Items)
-                if(item.m_enumValue.Equals((object)value))
+                if(item.m_enumValue.Equals(value))
                     return item ;
 
             return null ;

@@ -458,7 +458,7 @@ namespace Ovulation.Predict
 
 			foreach (DateTime dt in Data.Keys)
 			{
-                UserDailyData data = (UserDailyData)Data[dt];
+                UserDailyData data = Data[dt];
 
 				if (data.Period != enPeriod.Period)
 				{
@@ -506,7 +506,7 @@ namespace Ovulation.Predict
 							
 							/// satisfies our tests
 
-                            cover = dTemp + ((int)Config.Instance.UnitsSystem == 0 ? 0.05 : 0.10);
+                            cover = dTemp + (Config.Instance.UnitsSystem == enUnits.Metric ? 0.05 : 0.10);
 							
 							break;     /// no need to continue
 						}

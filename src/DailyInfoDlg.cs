@@ -272,7 +272,7 @@ namespace Ovulation.Predict
             }
             else
             {
-                m_Time = m_Time.Add(TimeSpan.FromMinutes(-(double)1));
+                m_Time = m_Time.Add(TimeSpan.FromMinutes(-1));
             }
             m_numValue = numericUpDownTime.Value;
             // This assignment runs textBoxTime_TextChanged, which parses the short time string

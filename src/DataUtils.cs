@@ -56,10 +56,10 @@ namespace Ovulation.Predict
                 data.PregnancyTest = (enPregnancyTest)random.Next(Enum.GetNames(typeof(enPregnancyTest)).Length);
                 data.VaginalSensation = (enVaginalSensation)random.Next(Enum.GetNames(typeof(enVaginalSensation)).Length);
 
-                data.Illness = ((random.Next(2) == 0) ? true : false);
-                data.OvulatoryPain = ((random.Next(2) == 0) ? true : false);
-                data.Stress = ((random.Next(2) == 0) ? true : false);
-                data.Travel = ((random.Next(2) == 0) ? true : false);
+                data.Illness = random.Next(2) == 0;
+                data.OvulatoryPain = random.Next(2) == 0;
+                data.Stress = random.Next(2) == 0;
+                data.Travel = random.Next(2) == 0;
                 if (i % 25 == 0)
                     data.Period = enPeriod.Period;
                 ud.Data.Add(time, data);

@@ -117,8 +117,7 @@ namespace Ovulation.Predict
                         {
                             if (num > 0)
                             {
-                                beginDate = date;
-                                beginDate = beginDate.AddDays(-1);
+                                beginDate = date.AddDays(-1);
                                 bool addDayToCycle = false;
                                 while (beginDate.Date > prevDate.Date)
                                 {
